@@ -1,0 +1,42 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Shows a single line while the Player is inside this trigger and clears it on exit.
+/// </summary>
+public class NPC_4 : MonoBehaviour {
+
+	public GameObject Dialogue_Box;
+	private Text message;
+	
+	// Use this for initialization
+	void Start () {
+		Dialogue_Box.SetActive (false);
+		// Needs a GameObject named "Message_NPC4" with a Text.
+		message  = GameObject.Find("Message_NPC4").GetComponent<Text>();
+		message.text = string.Empty;
+	}
+	
+	void OnTriggerEnter2D (Collider2D other) {
+		
+		// Only the "Player" tag opens the box; other colliders are ignored.
+		if(other.gameObject.tag ==	"Player"){
+			Dialogue_Box.SetActive(true);
+			message.text  = "I wish my legs were bigger...";	
+			
+		}
+		
+	}
+	
+
+	
+	void OnTriggerExit2D (Collider2D other) {
+		
+		if(other.gameObject.tag ==	"Player"){
+			Dialogue_Box.SetActive(false);
+			message.text = string.Empty;
+			
+		}
+		
+	}
+}
