@@ -72,6 +72,7 @@ public class MiniGameManager : MonoBehaviour {
 	public Button MiniGame1_Button2;
 
 	private Animator animator;
+	private float cur;
 	public Animator pouranimator;
 
 
@@ -305,7 +306,6 @@ public class MiniGameManager : MonoBehaviour {
 									}
 									if (rightAnswer){
 										
-										float cur =0;
 										float val =0;
 
 										
@@ -313,9 +313,9 @@ public class MiniGameManager : MonoBehaviour {
 										Debug.Log ("WE WON FIRST MINI GAME");
 										Riddle.enabled = false;
 										
-									// The whole loop runs inside one frame, so cur grows by 500 *
-									// 2 * smoothDeltaTime. At 60 fps that is about 16.7, so the 75
-									// limit is reached only at frame times above about 0.075 s.
+									// cur keeps its count across frames and grows by 500 * 2 *
+									// smoothDeltaTime in each, so at 60 fps the 75 limit is passed
+									// in the fifth frame after the right answer.
 									for(int i =0; i<500; i++){
 										val = Time.smoothDeltaTime * 2f;
 										cur = val + cur;

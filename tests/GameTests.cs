@@ -174,6 +174,19 @@ public class GameTests {
 	}
 
 	[Fact]
+	public void BrainRiddleClosesOnlyOnAnAcceptedAnswer () {
+		Level ();
+		host.Run ("touch Brain");
+		host.Run ("type dog");
+		Assert.Empty (host.Run ("- 10"));
+		Assert.True (MiniGameManager.gameOn);
+		Assert.Contains ("MiniGameManager.Right: \"\"", host.Run ("type A Person"));
+		Assert.Contains ("MiniGameManager.background1 hidden", host.Run ("- 4"));
+		Assert.False (MiniGameManager.gameOn);
+		Assert.Contains ("Player at (2, 0, 0)", host.Run ("move 1 0 60"));
+	}
+
+	[Fact]
 	public void LungsNeedThreeStopsInsideTheZones () {
 		Level ();
 		host.Run ("touch Lungs");
