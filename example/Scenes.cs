@@ -50,7 +50,9 @@ public static class Scenes {
 		manager.lungSlider.maxValue = 1000;
 		NPC_1 sleeper = Add<NPC_1> ();
 		sleeper.gameObject.AddComponent<AudioSource> ();
-		sleeper.Message_NPC = Make<Text> ("Message_NPC1").gameObject;
+		Text snore = Make<Text> ("Message_NPC1");
+		sleeper.Message_NPC = snore.gameObject;
+		InBubble (sleeper, snore);
 		Add<NPC_2> ();
 		Add<NPC_3> ();
 		Add<NPC_4> ();
@@ -64,8 +66,8 @@ public static class Scenes {
 		Add<Wall_Retrigger> ();
 		Add<Audio_hits> ().gameObject.AddComponent<AudioSource> ();
 		Add<Completed.Loader> ();
-		foreach (string name in new[] { "Message_NPC2", "Message_NPC3", "Message_NPC4", "Message_Deadpool", "Win_Text" })
-			Make<Text> (name);
+		foreach (var (owner, name) in new[] { ("NPC_2", "Message_NPC2"), ("NPC_3", "Message_NPC3"), ("NPC_4", "Message_NPC4"), ("Deadpool", "Message_Deadpool"), ("Win", "Win_Text") })
+			InBubble (GameObject.Find (owner).GetComponent<MonoBehaviour> (), Make<Text> (name));
 		foreach (string part in new[] { "Heart", "Brain", "Soul", "Lungs", "Spine", "Ribs", "Skull", "Body", "Legs", "Arms", "Eyes", "Ears", "Mouth" }) {
 			GameObject pickup = new GameObject (part);
 			pickup.tag = part;
@@ -83,6 +85,15 @@ public static class Scenes {
 		T script = go.AddComponent<T> ();
 		scripts.Add (script);
 		return script;
+	}
+
+	/// <summary>
+	/// The text sits in the owner's speech bubble, its Dialogue_Box.
+	/// </summary>
+	static void InBubble (MonoBehaviour owner, Text text) {
+		GameObject box = new GameObject (owner.GetType ().Name + ".Dialogue_Box");
+		owner.GetType ().GetField ("Dialogue_Box").SetValue (owner, box);
+		text.transform.parent = box.transform;
 	}
 
 	static T Make<T> (string name) where T : Component {

@@ -6,13 +6,15 @@ using UnityEngine.UI;
 /// </summary>
 public class Credits : MonoBehaviour {
 	/// <summary>
-	/// Static, so the count survives scene reloads and is shared by every instance.
+	/// Static and shared by every instance; Start sets it back to 0, so each visit starts at the
+	/// first page.
 	/// </summary>
 	public static int creds;
 	private Text message;
 
 	// Use this for initialization
 	void Start () {
+		creds = 0;
 		// Needs a GameObject named "Credits" holding a Text.
 		message  = GameObject.Find("Credits").GetComponent<Text>();
 	}

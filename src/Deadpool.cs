@@ -11,9 +11,9 @@ public class Deadpool : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		Dialogue_Box.SetActive(false);
 		// Needs a GameObject named "Message_Deadpool" with a Text component.
 		message  = GameObject.Find("Message_Deadpool").GetComponent<Text>();
+		Dialogue_Box.SetActive(false);
 		message.text = string.Empty;
 	}
 

@@ -6,7 +6,7 @@ using UnityEngine.UI;
 /// </summary>
 public class Death_Sequence : MonoBehaviour {
 	/// <summary>
-	/// Static, so it is not reset by reloading the scene and counts on from its last value.
+	/// Static; Start sets it back to 0, so each visit starts at the first line.
 	/// </summary>
 	public static int Death;
 	public GameObject instruction;
@@ -15,6 +15,7 @@ public class Death_Sequence : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
+		Death = 0;
 		// Writes to the same "Opening_Sequence" Text name that Opening_Sequence uses.
 		message  = GameObject.Find("Opening_Sequence").GetComponent<Text>();
 		instruction.SetActive (true);

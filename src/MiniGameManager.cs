@@ -107,6 +107,7 @@ public class MiniGameManager : MonoBehaviour {
 		// The slider stage starts at its first step.
 		incrementer = 1;
 		gameOn = false;
+		isPickedUp = false;
 		noneright.SetActive (false);
 		oneright.SetActive (false);
 		tworight.SetActive (false);
@@ -434,9 +435,8 @@ public class MiniGameManager : MonoBehaviour {
 				}
 				
 				
-				// Step 2 moves 12 per frame. The green colour covers 200 to 250, while a stop is
-				// accepted from 200 to 300.
-				if (incrementer == 2) {
+				// Step 2 moves 12 per frame with the zone from 200 to 300.
+				else if (incrementer == 2) {
 					Debug.Log ("the incrementer is:" + incrementer);
 					isStopped = false;
 					if (lungSlider.value == 0){
@@ -455,7 +455,7 @@ public class MiniGameManager : MonoBehaviour {
 					
 					
 					
-					if (lungSlider.value >=200 && lungSlider.value <=250) {
+					if (lungSlider.value >=200 && lungSlider.value <=300) {
 						
 						colors.normalColor = Color.green;
 						lungSlider.colors = colors; 
@@ -489,7 +489,7 @@ public class MiniGameManager : MonoBehaviour {
 				}
 				// Step 3 moves 14 per frame with the zone from 700 to 800. From 0, values land on
 				// multiples of 14, so 1000 is never hit exactly.
-				if (incrementer == 3) {
+				else if (incrementer == 3) {
 					Debug.Log ("the incrementer is:" + incrementer);
 					isStopped = false;
 					if (lungSlider.value == 0){

@@ -20,9 +20,9 @@ public class NPC_1 : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		Dialogue_Box.SetActive (false);
 		// Needs a GameObject named "Message_NPC1" with a Text, and an AudioSource on this object.
 		message  = GameObject.Find("Message_NPC1").GetComponent<Text>();
+		Dialogue_Box.SetActive (false);
 		NPC1 = GetComponent<AudioSource> ();
 		Message_NPC.SetActive (false);
 	}

@@ -11,9 +11,9 @@ public class NPC_2 : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-		Dialogue_Box.SetActive (false);
 		// Needs a GameObject named "Message_NPC2" with a Text.
 		message  = GameObject.Find("Message_NPC2").GetComponent<Text>();
+		Dialogue_Box.SetActive (false);
 		message.text = string.Empty;
 	}
 	

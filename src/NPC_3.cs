@@ -10,9 +10,9 @@ public class NPC_3 : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-		Dialogue_Box.SetActive (false);
 		// Needs a GameObject named "Message_NPC3" with a Text.
 		message  = GameObject.Find("Message_NPC3").GetComponent<Text>();
+		Dialogue_Box.SetActive (false);
 		message.text = string.Empty;
 	}
 	

@@ -11,9 +11,9 @@ public class NPC_4 : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-		Dialogue_Box.SetActive (false);
 		// Needs a GameObject named "Message_NPC4" with a Text.
 		message  = GameObject.Find("Message_NPC4").GetComponent<Text>();
+		Dialogue_Box.SetActive (false);
 		message.text = string.Empty;
 	}
 	

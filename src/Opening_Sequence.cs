@@ -6,8 +6,8 @@ using UnityEngine.UI;
 /// </summary>
 public class Opening_Sequence : MonoBehaviour {
 	/// <summary>
-	/// Static, so reloading the scene does not restart the narration. Once it passes 17 no case
-	/// matches.
+	/// Static; Start sets it back to 0, so each visit starts the narration again. Once it passes 17
+	/// no case matches.
 	/// </summary>
 	public static int Opening;
 	public GameObject instruction;
@@ -16,6 +16,7 @@ public class Opening_Sequence : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
+		Opening = 0;
 		// Needs a GameObject named "Opening_Sequence" with a Text.
 		message  = GameObject.Find("Opening_Sequence").GetComponent<Text>();
 		instruction.SetActive (true);

@@ -8,10 +8,10 @@ public class Win : MonoBehaviour
 
     void Start()
     {
-        Dialogue_Box.SetActive(false);
-        // GameObject.Find sees only active objects, so Win_Text must be active at start and carry
-        // a Text.
+        // GameObject.Find sees only active objects, so Win_Text is found before the speech bubble
+        // that holds it is hidden; it must be active at start and carry a Text.
         message = GameObject.Find("Win_Text").GetComponent<Text>(); //find the object named "Win_Text" in the scene
+        Dialogue_Box.SetActive(false);
         message.enabled = false; //turn off the text
         message.text = string.Empty; //empty the text
     }

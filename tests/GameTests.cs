@@ -34,6 +34,7 @@ public class GameTests {
 		Assert.Equal (new[] { "Opening_Sequence: \"There was light and dark.\"", "Opening_Sequence.instruction hidden" }, host.Run ("Return"));
 		Assert.Equal (new[] { "Opening_Sequence: \"Death knows you're coming...\"" }, host.Run ("Return 15"));
 		Assert.Equal (new[] { "Opening_Sequence: \"Good luck...\"", "scene 2 loaded" }, host.Run ("Return"));
+		Assert.Equal (new[] { "scene 1 loaded", "Opening_Sequence: \"In the beginning...\"" }, host.Load (1));
 	}
 
 	[Fact]
@@ -44,6 +45,7 @@ public class GameTests {
 		Assert.Equal (new[] { "Opening_Sequence: \"But the end of you!\"" }, host.Run ("Return"));
 		Assert.Equal (new[] { "Opening_Sequence: \"YOU FREAK!\"" }, host.Run ("Return 7"));
 		Assert.Empty (host.Run ("Return 3"));
+		Assert.Equal (new[] { "scene 3 loaded", "Opening_Sequence: \"Welcome to the END\"" }, host.Load (3));
 	}
 
 	[Fact]
@@ -55,6 +57,7 @@ public class GameTests {
 		Assert.Equal (new[] { "Credits: \"Robin Achterberg\"" }, host.Run ("Return"));
 		Assert.Equal (new[] { "Credits: \"\"", "scene 0 loaded: no scene here, the run ends" }, host.Run ("Return"));
 		Assert.False (host.running);
+		Assert.Equal (new[] { "scene 4 loaded", "Credits: \"Created By:\"" }, new Host ().Load (4));
 	}
 
 	[Fact]
@@ -134,9 +137,10 @@ public class GameTests {
 		Vector3 camera = GameObject.Find ("CameraController").transform.position;
 		Assert.InRange (camera.x, 1f, 2f);
 		Assert.Equal (-10, camera.z);
+		host.Run ("touch Soul");
 		Assert.Contains ("scene 2 loaded", host.Run ("Alpha0"));
 		Assert.Equal (0, GameObject.Find ("Player").transform.position.x);
-		host.Run ("move 1 0 30");
+		Assert.Contains ("Player at (1, 0, 0)", host.Run ("move 1 0 30"));
 		Assert.Contains ("scene 2 loaded", host.Run ("Joystick1Button7"));
 		Assert.Equal (0, GameObject.Find ("Player").transform.position.x);
 		Assert.Equal (new[] { "scene 0 loaded: no scene here, the run ends" }, host.Run ("Escape"));
@@ -195,7 +199,7 @@ public class GameTests {
 		Assert.Contains ("MiniGameManager.oneright shown", host.Run ("Space"));
 		host.Run ("- 16");
 		Assert.Contains ("MiniGameManager.tworight shown", host.Run ("Space"));
-		host.Run ("- 49");
+		host.Run ("- 33");
 		Assert.Contains ("MiniGameManager.background1 hidden", host.Run ("Space"));
 		Assert.Equal (4, MiniGameManager.minigameNumber);
 	}

@@ -24,6 +24,10 @@ namespace UnityEngine {
 
 		public bool activeSelf { get; private set; }
 
+		public bool activeInHierarchy {
+			get { return activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
+		}
+
 		public GameObject (string name) {
 			this.name = name;
 			activeSelf = true;
@@ -55,10 +59,11 @@ namespace UnityEngine {
 		}
 
 		/// <summary>
-		/// The first active object of that name in the loaded scene, else null.
+		/// The first object of that name in the loaded scene that is active, and its parents too,
+		/// else null.
 		/// </summary>
 		public static GameObject Find (string name) {
-			return SceneManager.GetActiveScene ().objects.Find (o => o.activeSelf && o.name == name);
+			return SceneManager.GetActiveScene ().objects.Find (o => o.activeInHierarchy && o.name == name);
 		}
 
 		/// <summary>
@@ -95,6 +100,7 @@ namespace UnityEngine {
 
 	public class Transform : Component {
 		public Vector3 position;
+		public Transform parent;
 	}
 
 	public class Collider2D : Behaviour {

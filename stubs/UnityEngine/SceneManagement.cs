@@ -11,7 +11,7 @@ namespace UnityEngine.SceneManagement {
 		public int buildIndex { get; internal set; }
 
 		/// <summary>
-		/// Every object of the scene, as the scripts use no parents.
+		/// Every object of the scene, children too, for the host to send to and show.
 		/// </summary>
 		public GameObject[] GetRootGameObjects () {
 			return objects.ToArray ();
