@@ -29,7 +29,6 @@ public class GameTests {
 
 	[Fact]
 	public void OpeningStepsItsLinesThenLoadsTheLevel () {
-		Opening_Sequence.Opening = 0;
 		Assert.Equal (new[] { "scene 1 loaded", "Opening_Sequence: \"In the beginning...\"" }, host.Load (1));
 		Assert.Equal (new[] { "Opening_Sequence: \"There was light and dark.\"", "Opening_Sequence.instruction hidden" }, host.Run ("Return"));
 		Assert.Equal (new[] { "Opening_Sequence: \"Death knows you're coming...\"" }, host.Run ("Return 15"));
@@ -39,7 +38,6 @@ public class GameTests {
 
 	[Fact]
 	public void ClosingSpeechStaysOnItsLastLine () {
-		Death_Sequence.Death = 0;
 		Assert.Equal (new[] { "scene 3 loaded", "Opening_Sequence: \"Welcome to the END\"" }, host.Load (3));
 		Assert.Equal (new[] { "Opening_Sequence: \"This is not the end of me.\"", "Death_Sequence.instruction hidden" }, host.Run ("Return"));
 		Assert.Equal (new[] { "Opening_Sequence: \"But the end of you!\"" }, host.Run ("Return"));
@@ -50,7 +48,6 @@ public class GameTests {
 
 	[Fact]
 	public void CreditsNameEachThenLoadSceneZero () {
-		Credits.creds = 0;
 		Assert.Equal (new[] { "scene 4 loaded", "Credits: \"Created By:\"" }, host.Load (4));
 		Assert.Equal (new[] { "Credits: \"Jamie Holloway\"" }, host.Run ("Return"));
 		Assert.Equal (new[] { "Credits: \"Casey Marlin\"" }, host.Run ("Return"));
